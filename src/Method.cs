@@ -1,0 +1,5 @@
+namespace com.bratanix {
+    public enum Method {
+        ICAD
+    }
+}
