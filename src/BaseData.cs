@@ -8,7 +8,6 @@ namespace com.bratanix {
         public abstract Method Method { get; }
 
         public virtual void Process(BaseData b = null) {
-            wordsList.Clear();
             foreach (var line in lines)
                 wordsList.Add(line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries));
         }
