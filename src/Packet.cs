@@ -16,9 +16,9 @@ namespace com.bratanix { // Συσκευασία
                 var trimmedl = line.Trim();
                 var words = trimmedl.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
                 var len = words.Length;
-                // Lines without a trailing percent are continuation text and go straight into the
-                // description.
-                if (!trimmedl.EndsWith("%"))
+                // Lines without a trailing percent, or with fewer than the eight words of an item
+                // line, are continuation text and go straight into the description.
+                if (!trimmedl.EndsWith("%") || len < 8)
                     for (int j = 0; j < len; j++) {
                         list.Add(words[j]);
                     }

@@ -51,6 +51,8 @@ public class InvoiceTests {
         Assert.Equal(("B200", "ΠΑΞΙΜΑΔΙ", 2m, 5.5m, 0m, 11m, 13m), (b.code, b.description, b.quantity, b.price, b.discount, b.finalvalue, b.vatperc));
         // Seven words, or eight without the trailing %, make no item.
         Assert.Empty(ReadText("A1 1 ΤΕΜ 1.00 0% 1.00 24%\nA1 X 1 ΤΕΜ 1.00 0% 1.00 24\n").Packets);
+        // A continuation line that ends in % is description too.
+        Assert.Equal("X 100%", ReadText("A1 X 1 ΤΕΜ 1.00 0% 1.00 24%\n100%\nA2 Y 1 ΤΕΜ 1.00 0% 1.00 24%\n").Packets[0].Data.description);
     }
 
     [Fact]
