@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
 
 namespace com.bratanix { // Συσκευασία
     sealed class Packet : PacketBase {
@@ -49,7 +48,7 @@ namespace com.bratanix { // Συσκευασία
                         }
                     }
             }
-            Data.description = string.Join(" ", list.ToArray());
+            Data.description = string.Join(" ", list);
         }
     }
 }
