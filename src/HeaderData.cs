@@ -1,4 +1,3 @@
-using System;
 using com.bratanix.Properties;
 
 namespace com.bratanix {
@@ -14,7 +13,7 @@ namespace com.bratanix {
             string[] afms = new string[2];
 
             for (int i = 0; i < lines.Count; i++) {
-                int j = 0;
+                int j;
                 if (lines[i].Contains(AFM + " "))
                     j = 0;
                 else if (lines[i].Contains(AFM + ":"))
